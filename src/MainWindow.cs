@@ -45,7 +45,7 @@ namespace EB_System
 
             private void btnhelp_Click_1(object sender, RoutedEventArgs e)
             {
-                
+                frame.Navigate(new Help());
             }
 
             /// <summary>
