@@ -69,40 +69,46 @@ namespace EB_System
             double symsev = 0;
 
             conn.Open();
-
-
-            for (int x = 0; x < lenthofarray; x++)
+            try
             {
-                sympt = dsymptoms[x, 0];
-                SqlCeCommand retrieve_symp_id = new SqlCeCommand("select ID from Symptoms where Name = @name", conn);
-                retrieve_symp_id.Parameters.AddWithValue("@name", (object)sympt ?? DBNull.Value);
-                SqlCeDataReader check = retrieve_symp_id.ExecuteReader();
-                check.Read();
-                id = check.GetInt32(0);
-                rank = dsymptoms[x, 1];
 
 
-                // An unrecognised rank leaves symsev at the previous row's value, or 0 on the
-                // first row.
-                switch (rank)
+                for (int x = 0; x < lenthofarray; x++)
                 {
-                    case "Mild":
-                        symsev = 1;
-                        break;
-                    case "Moderate":
-                        symsev = 2;
-                        break;
-                    case "Severe":
-                        symsev = 3;
-                        break;
+                    sympt = dsymptoms[x, 0];
+                    using SqlCeCommand retrieve_symp_id = new SqlCeCommand("select ID from Symptoms where Name = @name", conn);
+                    retrieve_symp_id.Parameters.AddWithValue("@name", (object)sympt ?? DBNull.Value);
+                    using SqlCeDataReader check = retrieve_symp_id.ExecuteReader();
+                    check.Read();
+                    id = check.GetInt32(0);
+                    rank = dsymptoms[x, 1];
+
+
+                    // An unrecognised rank leaves symsev at the previous row's value, or 0 on the
+                    // first row.
+                    switch (rank)
+                    {
+                        case "Mild":
+                            symsev = 1;
+                            break;
+                        case "Moderate":
+                            symsev = 2;
+                            break;
+                        case "Severe":
+                            symsev = 3;
+                            break;
+                    }
+
+                    converted_symptoms[x, 0] = id;
+                    converted_symptoms[x, 1] = symsev;
+
+
                 }
-
-                converted_symptoms[x, 0] = id;
-                converted_symptoms[x, 1] = symsev;
-
-
             }
-            conn.Close();
+            finally
+            {
+                conn.Close();
+            }
 
 
             return converted_symptoms;

@@ -1,7 +1,7 @@
 /*
  * Stand-in for SQL Server Compact (System.Data.SqlServerCe), which no registry serves. It holds
- * only the members that Inference_Engine calls and hands the work on to Microsoft.Data.Sqlite, so
- * the .sdf file it opens is a SQLite database.
+ * only the members that Inference_Engine calls or disposes and hands the work on to
+ * Microsoft.Data.Sqlite, so the .sdf file it opens is a SQLite database.
  */
 using System.IO;
 using Microsoft.Data.Sqlite;
@@ -28,7 +28,7 @@ namespace System.Data.SqlServerCe
         public void Close() => inner.Close();
     }
 
-    public class SqlCeCommand
+    public class SqlCeCommand : IDisposable
     {
         readonly SqliteCommand inner;
 
@@ -40,9 +40,11 @@ namespace System.Data.SqlServerCe
         public SqliteParameterCollection Parameters => inner.Parameters;
 
         public SqlCeDataReader ExecuteReader() => new SqlCeDataReader(inner.ExecuteReader());
+
+        public void Dispose() => inner.Dispose();
     }
 
-    public class SqlCeDataReader
+    public class SqlCeDataReader : IDisposable
     {
         readonly SqliteDataReader inner;
 
@@ -54,5 +56,7 @@ namespace System.Data.SqlServerCe
         public bool Read() => inner.Read();
 
         public int GetInt32(int ordinal) => inner.GetInt32(ordinal);
+
+        public void Dispose() => inner.Dispose();
     }
 }
