@@ -77,7 +77,7 @@ namespace EB_System
                 {
                     sympt = dsymptoms[x, 0];
                     using SqlCeCommand retrieve_symp_id = new SqlCeCommand("select ID from Symptoms where Name = @name", conn);
-                    retrieve_symp_id.Parameters.AddWithValue("@name", (object)sympt ?? DBNull.Value);
+                    retrieve_symp_id.Parameters.AddWithValue("@name", sympt);
                     using SqlCeDataReader check = retrieve_symp_id.ExecuteReader();
                     check.Read();
                     id = check.GetInt32(0);
